@@ -61,7 +61,7 @@ namespace RadTreeListInsideRadGrid
         {
 
             var ds = new DataSet();
-            ds.ReadXml(Request.MapPath(@".") + @"\data\report");
+            ds.ReadXml(Request.MapPath(@".") + @"/data/report");
 
             LogSessionListView = new DataView(ds.Tables[0]);
             LogImportListView = new DataView(ds.Tables[1]);
