@@ -83,11 +83,12 @@ namespace Telerik.Web.UI
 
         protected override void Render(HtmlTextWriter writer)
         {
+            var style = Indent;
             writer.Write("<tr>");
             foreach (var value in DataItem.Row.ItemArray)
             {
-                writer.Write("<td{0}>{1}</td>", Indent, HttpUtility.HtmlEncode(value.ToString()));
-                Indent = "";
+                writer.Write("<td{0}>{1}</td>", style, HttpUtility.HtmlEncode(value.ToString()));
+                style = "";
             }
             writer.WriteLine("</tr>");
         }
