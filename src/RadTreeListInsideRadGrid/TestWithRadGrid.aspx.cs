@@ -106,7 +106,7 @@ namespace RadTreeListInsideRadGrid
 
                 list.DataSource = LogImportListView.ToTable();
             }
-}
+        }
 
         protected void rtlLogImportList_OnPreRender(object sender, EventArgs e)
         {
